@@ -120,8 +120,7 @@ namespace Quadradolandius
 
         /// <summary>
         /// Repaints the stripe, pen and eraser marks stored in array, because dots drawn with
-        /// CreateGraphics vanish on repaint. Cells with code 2 or 3 are not drawn here. The loops
-        /// stop one short of the last row and column.
+        /// CreateGraphics vanish on repaint. Cells with code 2 or 3 are not drawn here.
         /// </summary>
         private void pictureBox1_MouseEnter(object sender, EventArgs e)
         {
@@ -129,9 +128,9 @@ namespace Quadradolandius
             int coluna;
             int linha;
             Graphics g = pictureBox1.CreateGraphics();
-            for(linha = 0; linha < pictureBox1.Height-1; linha++)
+            for(linha = 0; linha < pictureBox1.Height; linha++)
             {
-                for(coluna = 0; coluna < pictureBox1.Width-1; coluna++)
+                for(coluna = 0; coluna < pictureBox1.Width; coluna++)
                 {
                     if (array[coluna, linha] == 1)
                     {
@@ -361,9 +360,8 @@ namespace Quadradolandius
         private void VERIFICA_VIZINHOS_RECORTADOS(int coluna, int linha)
         {
             array[coluna, linha] = 3;
-            // The guards keep indices from going negative. The upper tests compare against Width -
-            // 1 and Height - 1, so neighbours are taken only from columns 0..Width-2 and rows
-            // 0..Height-2.
+            // The guards keep indices inside the image, so neighbours are taken from columns
+            // 0..Width-1 and rows 0..Height-1.
             if (((coluna - 1) >= 0) && ((linha - 1) >= 0))
                 if (array[coluna - 1, linha - 1] != 3)
                     if (maior_R >= aux.GetPixel(coluna - 1, linha - 1).R)
@@ -390,7 +388,7 @@ namespace Quadradolandius
                                             list_linhas.Add(linha - 1);
                                             array[coluna, linha - 1] = 3;
                                         }
-            if (((coluna + 1) < (aux.Width - 1)) && ((linha - 1) >= 0))
+            if (((coluna + 1) < aux.Width) && ((linha - 1) >= 0))
                 if (array[coluna + 1, linha - 1] != 3)
                     if (maior_R >= aux.GetPixel(coluna + 1, linha - 1).R)
                         if (menor_R <= aux.GetPixel(coluna + 1, linha - 1).R)
@@ -416,7 +414,7 @@ namespace Quadradolandius
                                             list_linhas.Add(linha);
                                             array[coluna - 1, linha] = 3;
                                         }
-            if ((coluna + 1) < (aux.Width - 1))
+            if ((coluna + 1) < aux.Width)
                 if (array[coluna + 1, linha] != 3)
                     if (maior_R >= aux.GetPixel(coluna + 1, linha).R)
                         if (menor_R <= aux.GetPixel(coluna + 1, linha).R)
@@ -429,7 +427,7 @@ namespace Quadradolandius
                                             list_linhas.Add(linha);
                                             array[coluna + 1, linha] = 3;
                                         }
-            if (((coluna - 1) >= 0) &&((linha + 1) < (aux.Height-1)))
+            if (((coluna - 1) >= 0) &&((linha + 1) < aux.Height))
                 if (array[coluna-1, linha + 1] != 3)
                     if (maior_R >= aux.GetPixel(coluna - 1, linha+1 ).R)
                         if (menor_R <= aux.GetPixel(coluna - 1, linha+1 ).R)
@@ -442,7 +440,7 @@ namespace Quadradolandius
                                             list_linhas.Add(linha + 1);
                                             array[coluna - 1, linha + 1] = 3;
                                         }
-            if (((linha + 1) < (aux.Height-1)))
+            if (((linha + 1) < aux.Height))
                 if (array[coluna, linha + 1] != 3)
                     if (maior_R >= aux.GetPixel(coluna, linha+1).R)
                         if (menor_R <= aux.GetPixel(coluna, linha + 1).R)
@@ -455,7 +453,7 @@ namespace Quadradolandius
                                             list_linhas.Add(linha + 1);
                                             array[coluna, linha + 1] = 3;
                                         }
-            if (((coluna +1) < (aux.Width-1) ) && ((linha + 1) < (aux.Height - 1)))
+            if (((coluna +1) < aux.Width ) && ((linha + 1) < aux.Height))
                 if (array[coluna + 1, linha +1] != 3)
                     if (maior_R >= aux.GetPixel(coluna+ 1, linha + 1).R)
                         if (menor_R <= aux.GetPixel(coluna + 1, linha + 1).R)
@@ -495,9 +493,9 @@ namespace Quadradolandius
         private void button2_Click_1(object sender, EventArgs e)
         {
             recorte = new Bitmap(recorte.Width, recorte.Height);
-            for (int linha = 0; linha < pictureBox1.Height - 1; linha++)
+            for (int linha = 0; linha < pictureBox1.Height; linha++)
             {
-                for (int coluna = 0; coluna < pictureBox1.Width - 1; coluna++)
+                for (int coluna = 0; coluna < pictureBox1.Width; coluna++)
                 {
                     if (array[coluna, linha] == 1)
                     {
@@ -507,6 +505,9 @@ namespace Quadradolandius
                         // extremes of the stroke's colours.
                         if(!media.Checked)
                         { 
+                            // Each stroke's range starts anew from its own colours.
+                            maior_R = maior_G = maior_B = -1;
+                            menor_R = menor_G = menor_B = 256;
                             VERIFICA_VIZINHOS(coluna, linha);//preenche o array[s][s] com stripes os pixeis que fazem aresta
                             int v_linha, v_coluna;
                             while (list_colunas.Count != 0)
@@ -603,9 +604,9 @@ namespace Quadradolandius
             // cells become 3 and are copied, and eraser cells return to 0 and are not copied.
             if (checkBox1.Checked)
             {
-                for (x = 0; x < pictureBox1.Height - 1; x++)
+                for (x = 0; x < pictureBox1.Height; x++)
                 {
-                    for (y = 0; y < pictureBox1.Width - 1; y++)
+                    for (y = 0; y < pictureBox1.Width; y++)
                     {
                         if (array[y, x] == 3)
                         {
@@ -627,13 +628,16 @@ namespace Quadradolandius
                 x = 0;
                 y = 0;
                 // Inverse mode: every cell not marked 3 is copied, so the grown region becomes the
-                // transparent part. Pen cells are copied and reset to 0. Eraser cells are copied
-                // on this pass, because they are not 3, and then set to 3, so later calls leave
-                // them out.
-                for (x = 0; x < pictureBox1.Height - 1; x++)
+                // transparent part. Pen cells are copied and reset to 0. Eraser cells are set to
+                // 3 before the copy, so they are left out on this pass and on later calls.
+                for (x = 0; x < pictureBox1.Height; x++)
                 {
-                    for (y = 0; y < pictureBox1.Width - 1; y++)
+                    for (y = 0; y < pictureBox1.Width; y++)
                     {
+                        if (array[y, x] == 6)
+                        {
+                            array[y, x] = 3;
+                        }
                         if (array[y, x] != 3)
                         {
                             recorte.SetPixel(y, x, aux.GetPixel(y, x));
@@ -642,10 +646,6 @@ namespace Quadradolandius
                         {
                             array[y, x] = 0;
                             recorte.SetPixel(y, x, aux.GetPixel(y, x));
-                        }
-                        if (array[y, x] == 6)
-                        {
-                            array[y, x] = 3;
                         }
                     }
                 }
@@ -683,9 +683,9 @@ namespace Quadradolandius
             array = new int[aux.Width, aux.Height];
             pictureBox1.Width = aux.Width;
             pictureBox1.Height = aux.Height;
-            for (int x = 0; x < pictureBox1.Height - 1; x++)
+            for (int x = 0; x < pictureBox1.Height; x++)
             {
-                for (int y = 0; y < pictureBox1.Width - 1; y++)
+                for (int y = 0; y < pictureBox1.Width; y++)
                 {
                     array[y, x] = 0;
                 }
@@ -704,10 +704,10 @@ namespace Quadradolandius
             int first_y = 0;
             int last_y = 0;
             bool primeiro = false;
-            for (x = 0; x < pictureBox1.Height - 1; x++)
+            for (x = 0; x < pictureBox1.Height; x++)
             {
                 primeiro = false;
-                for (y = 0; y < pictureBox1.Width - 1; y++)
+                for (y = 0; y < pictureBox1.Width; y++)
                 {
                     if (array[y, x] == 3 && primeiro == false)
                     {
@@ -718,8 +718,10 @@ namespace Quadradolandius
                         last_y = y;
                     array[y, x] = 0;
                 }
-                for (int aux_y = first_y; aux_y <= last_y; aux_y++)
-                    array[aux_y, x] = 3;
+                // A row with no cell marked 3 stays empty.
+                if (primeiro)
+                    for (int aux_y = first_y; aux_y <= last_y; aux_y++)
+                        array[aux_y, x] = 3;
                 // Resets the span bounds so that one row's span never carries into the next.
                 first_y = 0;
                 last_y = 0;
@@ -740,10 +742,10 @@ namespace Quadradolandius
             int first_y = 0;
             int last_y = 0;
             bool primeiro = false;
-            for (x = 0; x < pictureBox1.Width - 1; x++)
+            for (x = 0; x < pictureBox1.Width; x++)
             {
                 primeiro = false;
-                for (y = 0; y < pictureBox1.Height - 1; y++)
+                for (y = 0; y < pictureBox1.Height; y++)
                 {
                     if (array[x, y] == 3 && primeiro == false)
                     {
@@ -754,8 +756,9 @@ namespace Quadradolandius
                         last_y = y;
                     array[x, y] = 0;
                 }
-                for (int aux_y = first_y; aux_y <= last_y; aux_y++)
-                    array[x, aux_y] = 3;
+                if (primeiro)
+                    for (int aux_y = first_y; aux_y <= last_y; aux_y++)
+                        array[x, aux_y] = 3;
                 first_y = 0;
                 last_y = 0;
             }

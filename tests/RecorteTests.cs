@@ -111,5 +111,94 @@ namespace Quadradolandius.Tests
             Assert.True(dialogo.IsDisposed);
             form1.Dispose();
         }
+
+        [Fact]
+        public void Maximo_e_Minimo_usa_so_as_cores_de_cada_stripe()
+        {
+            // Bands red | blue | magenta; no stroke on magenta.
+            Bitmap original = Imagem(30, 10, Color.FromArgb(200, 0, 0), new Rectangle(0, 0, 10, 10));
+            using (Graphics g = Graphics.FromImage(original))
+            {
+                g.FillRectangle(new SolidBrush(Color.FromArgb(0, 0, 200)), 10, 0, 10, 10);
+                g.FillRectangle(new SolidBrush(Color.FromArgb(200, 0, 200)), 20, 0, 10, 10);
+            }
+            Form1 form1 = Principal(original);
+            Recorte_por_Stripes dialogo = Dialogo(form1);
+            Campo<RadioButton>(dialogo, "mm").Checked = true;
+
+            Arrastar(dialogo, "stripes", 3, 2, 3, 7);
+            Arrastar(dialogo, "stripes", 14, 2, 14, 7);
+            Clicar(dialogo, "button2");
+
+            Bitmap recorte = Mostrada(dialogo);
+            Assert.True(Mantido(recorte, original, 0, 9));
+            Assert.True(Mantido(recorte, original, 19, 0));
+            Assert.True(Transparente(recorte, 20, 5));
+            Assert.True(Transparente(recorte, 29, 9));
+            dialogo.Close();
+            form1.Dispose();
+        }
+
+        [Fact]
+        public void Sem_Manter_Stripes_o_recorte_fica_com_o_resto_e_caneta_e_borracha_valem_na_hora()
+        {
+            // The red block touches the right edge; the white around it is what is kept.
+            Bitmap original = Imagem(20, 12, Vermelho, new Rectangle(10, 3, 10, 6));
+            Form1 form1 = Principal(original);
+            Recorte_por_Stripes dialogo = Dialogo(form1);
+            Campo<CheckBox>(dialogo, "checkBox1").Checked = false;
+
+            Arrastar(dialogo, "stripes", 12, 5, 17, 5);
+            Arrastar(dialogo, "borracha", 1, 1, 3, 1);
+            Clicar(dialogo, "button2");
+
+            Bitmap recorte = Mostrada(dialogo);
+            Assert.True(Transparente(recorte, 10, 3));
+            Assert.True(Transparente(recorte, 19, 8));
+            Assert.True(Transparente(recorte, 2, 1));
+            Assert.True(Mantido(recorte, original, 0, 0));
+            Assert.True(Mantido(recorte, original, 19, 11));
+            Assert.True(Mantido(recorte, original, 19, 2));
+            Assert.True(Mantido(recorte, original, 0, 11));
+
+            Arrastar(dialogo, "caneta", 14, 6, 14, 6);
+            Clicar(dialogo, "button2");
+
+            recorte = Mostrada(dialogo);
+            Assert.True(Mantido(recorte, original, 14, 6));
+            Assert.True(Transparente(recorte, 15, 6));
+            Assert.True(Transparente(recorte, 2, 1));
+            dialogo.Close();
+            form1.Dispose();
+        }
+
+        [Fact]
+        public void PrLinhas_e_PrColunas_preenchem_entre_o_primeiro_e_o_ultimo_pixel_mantido()
+        {
+            foreach (string botao in new[] { "button4", "button5" })
+            {
+                // A red ring around a white centre.
+                Bitmap original = Imagem(20, 12, Vermelho, new Rectangle(4, 2, 12, 8));
+                using (Graphics g = Graphics.FromImage(original))
+                    g.FillRectangle(Brushes.White, 5, 3, 10, 6);
+                Form1 form1 = Principal(original);
+                Recorte_por_Stripes dialogo = Dialogo(form1);
+
+                Arrastar(dialogo, "stripes", 6, 2, 13, 2);
+                Clicar(dialogo, "button2");
+                Assert.True(Transparente(Mostrada(dialogo), 9, 5));
+                Clicar(dialogo, botao);
+
+                Bitmap recorte = Mostrada(dialogo);
+                Assert.True(Mantido(recorte, original, 9, 5));
+                Assert.True(Mantido(recorte, original, 15, 9));
+                Assert.True(Transparente(recorte, 0, 1));
+                Assert.True(Transparente(recorte, 1, 0));
+                Assert.True(Transparente(recorte, 17, 5));
+                Assert.True(Transparente(recorte, 9, 10));
+                dialogo.Close();
+                form1.Dispose();
+            }
+        }
     }
 }
