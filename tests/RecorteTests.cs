@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -23,7 +25,7 @@ namespace Quadradolandius.Tests
             typeof(Control).GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(controle, new object[] { e });
         }
 
-        /// A white image with a rectangle of the given colour.
+        // A white image with a rectangle of the given colour.
         static Bitmap Imagem(int largura, int altura, Color cor, Rectangle retangulo)
         {
             Bitmap imagem = new Bitmap(largura, altura);
@@ -35,7 +37,7 @@ namespace Quadradolandius.Tests
             return imagem;
         }
 
-        /// A Form1 with one entry holding the image, selected in comboBox1.
+        // A Form1 with one entry holding the image, selected in comboBox1.
         static Form1 Principal(Bitmap imagem)
         {
             Form1 form1 = new Form1();
@@ -52,7 +54,7 @@ namespace Quadradolandius.Tests
             return dialogo;
         }
 
-        /// Drags the mouse with the given brush over every pixel of the line from (x0, y0) to (x1, y1).
+        // Drags the mouse with the given brush over every pixel of the line from (x0, y0) to (x1, y1).
         static void Arrastar(Form dialogo, string pincel, int x0, int y0, int x1, int y1)
         {
             Campo<RadioButton>(dialogo, pincel).Checked = true;
@@ -73,6 +75,28 @@ namespace Quadradolandius.Tests
             Campo<Button>(form, botao).PerformClick();
         }
 
+        static IEnumerable<Control> Todos(Control controle)
+        {
+            return controle.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Todos(c)));
+        }
+
+        // Runs acao on the first shown form that fits, from a timer that ticks inside modal loops.
+        static Timer AoAbrir(Func<Form, bool> procura, Action<Form> acao)
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && procura(f));
+                if (form != null)
+                {
+                    timer.Stop();
+                    acao(form);
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
         static Bitmap Mostrada(Form dialogo)
         {
             return (Bitmap)Campo<PictureBox>(dialogo, "pictureBox1").Image;
@@ -80,7 +104,7 @@ namespace Quadradolandius.Tests
 
         static bool Mantido(Bitmap recorte, Bitmap original, int x, int y)
         {
-            return recorte.GetPixel(x, y).A != 0 && recorte.GetPixel(x, y) == original.GetPixel(x, y);
+            return recorte.GetPixel(x, y) == original.GetPixel(x, y);
         }
 
         static bool Transparente(Bitmap recorte, int x, int y)
@@ -95,6 +119,7 @@ namespace Quadradolandius.Tests
             Form1 form1 = Principal(original);
             Recorte_por_Stripes dialogo = Dialogo(form1);
             Assert.Same(original, Mostrada(dialogo));
+            Assert.Equal(original.Size, Campo<PictureBox>(dialogo, "pictureBox1").Size);
 
             Arrastar(dialogo, "stripes", 7, 7, 12, 12);
             Clicar(dialogo, "button2");
@@ -199,6 +224,178 @@ namespace Quadradolandius.Tests
                 dialogo.Close();
                 form1.Dispose();
             }
+        }
+
+        [Fact]
+        public void Main_abre_Form1_com_Nenhum_e_sem_entradas()
+        {
+            Form1 aberto = null;
+            using (AoAbrir(f => f is Form1, f => { aberto = (Form1)f; f.Close(); }))
+                typeof(Form1).Assembly.GetType("Quadradolandius.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+            Assert.Equal(new object[] { "Nenhum" }, aberto.comboBox1.Items.Cast<object>());
+            Assert.Equal(0, aberto.comboBox1.SelectedIndex);
+            Assert.Empty(aberto.listQ);
+        }
+
+        [Fact]
+        public void Abrir_Imagem_adiciona_uma_entrada_por_arquivo_e_mostra_a_selecionada()
+        {
+            string pasta = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(pasta);
+            new Bitmap(5, 4).Save(Path.Combine(pasta, "a.png"));
+            new Bitmap(6, 3).Save(Path.Combine(pasta, "b.png"));
+            Form1 form1 = new Form1();
+            form1.Show();
+            Campo<OpenFileDialog>(form1, "openFileDialog1").InitialDirectory = pasta;
+
+            // The file dialog, once it lists the folder: both names typed in its file name box,
+            // then "Open".
+            using (AoAbrir(f => Todos(f).OfType<ListView>().Any(v => v.Items.Count == 2), f =>
+            {
+                Todos(f).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.Text == "").Text = "\"a.png\" \"b.png\"";
+                Application.DoEvents();
+                ((Button)f.AcceptButton).PerformClick();
+            }))
+                Clicar(form1, "button1");
+
+            Assert.Equal(new object[] { "Nenhum", "a.png", "b.png" }, form1.comboBox1.Items.Cast<object>());
+            Assert.Equal(new[] { 1, 2 }, form1.listQ.Select(q => q.GET_INDICE()));
+            Assert.Equal(new Size(6, 3), form1.listQ[1].GET_IMAGEM().Size);
+            Assert.Equal(2, form1.comboBox1.SelectedIndex);
+            PictureBox pictureBox1 = Campo<PictureBox>(form1, "pictureBox1");
+            Assert.Same(form1.listQ[1].GET_IMAGEM(), pictureBox1.Image);
+            form1.comboBox1.SelectedIndex = 0;
+            Assert.Null(pictureBox1.Image);
+            form1.Dispose();
+        }
+
+        [Fact]
+        public void Recorte_por_Stripes_abre_so_para_uma_entrada_e_Form1_mostra_o_recorte_aceito()
+        {
+            Bitmap original = Imagem(20, 20, Vermelho, new Rectangle(5, 5, 10, 10));
+            Form1 form1 = Principal(original);
+            form1.Show();
+            bool aberto = false;
+            form1.comboBox1.SelectedIndex = 0;
+            using (AoAbrir(f => f is Recorte_por_Stripes, f => { aberto = true; f.Close(); }))
+                Clicar(form1, "button2");
+            Assert.False(aberto);
+
+            form1.comboBox1.SelectedIndex = 1;
+            using (AoAbrir(f => f is Recorte_por_Stripes, f =>
+            {
+                Arrastar(f, "stripes", 7, 7, 12, 12);
+                Clicar(f, "button2");
+                Clicar(f, "button1");
+            }))
+                Clicar(form1, "button2");
+
+            Bitmap recorte = form1.listQ[0].GET_IMAGEM();
+            Assert.NotSame(original, recorte);
+            Assert.Same(recorte, Campo<PictureBox>(form1, "pictureBox1").Image);
+            form1.Dispose();
+        }
+
+        [Fact]
+        public void Pinceis_marcam_stripes_caneta_e_borracha_so_dentro_da_imagem()
+        {
+            Bitmap original = Imagem(20, 20, Vermelho, new Rectangle(5, 5, 10, 10));
+            Form1 form1 = Principal(original);
+            Recorte_por_Stripes dialogo = Dialogo(form1);
+
+            Arrastar(dialogo, "stripes", -4, 10, -1, 10);
+            Arrastar(dialogo, "caneta", 20, 10, 23, 22);
+            Assert.Equal("23", Campo<Label>(dialogo, "label1").Text);
+            Assert.Equal("22", Campo<Label>(dialogo, "label2").Text);
+            Clicar(dialogo, "button2");
+            Assert.True(Transparente(Mostrada(dialogo), 10, 10));
+
+            Arrastar(dialogo, "stripes", 7, 7, 12, 12);
+            Arrastar(dialogo, "caneta", 1, 2, 3, 2);
+            Evento(Campo<PictureBox>(dialogo, "pictureBox1"), "OnMouseEnter", EventArgs.Empty);
+            Clicar(dialogo, "button2");
+            Arrastar(dialogo, "borracha", 8, 10, 11, 10);
+            Clicar(dialogo, "button2");
+
+            Bitmap recorte = Mostrada(dialogo);
+            Assert.True(Mantido(recorte, original, 5, 14));
+            Assert.True(Mantido(recorte, original, 2, 2));
+            Assert.True(Transparente(recorte, 2, 3));
+            Assert.True(Transparente(recorte, 9, 10));
+            Assert.True(Mantido(recorte, original, 9, 11));
+            dialogo.Close();
+            form1.Dispose();
+        }
+
+        [Fact]
+        public void Media_aceita_a_media_da_stripe_mais_ou_menos_a_margem()
+        {
+            // Bands of R = 90, 110 and 111; the stroke covers two pixels of each of the first two,
+            // so its mean R is 100.
+            Bitmap original = Imagem(7, 4, Color.FromArgb(90, 100, 100), new Rectangle(0, 0, 3, 4));
+            using (Graphics g = Graphics.FromImage(original))
+            {
+                g.FillRectangle(new SolidBrush(Color.FromArgb(110, 100, 100)), 3, 0, 2, 4);
+                g.FillRectangle(new SolidBrush(Color.FromArgb(111, 100, 100)), 5, 0, 2, 4);
+            }
+            Form1 form1 = Principal(original);
+            Recorte_por_Stripes dialogo = Dialogo(form1);
+            Campo<NumericUpDown>(dialogo, "r").Value = 10;
+
+            Arrastar(dialogo, "stripes", 1, 1, 4, 1);
+            Clicar(dialogo, "button2");
+
+            Bitmap recorte = Mostrada(dialogo);
+            Assert.True(Mantido(recorte, original, 0, 3));
+            Assert.True(Mantido(recorte, original, 4, 3));
+            Assert.True(Transparente(recorte, 5, 1));
+            Assert.True(Transparente(recorte, 6, 3));
+            dialogo.Close();
+            form1.Dispose();
+        }
+
+        [Fact]
+        public void Recomecar_Recorte_mostra_o_original_e_esquece_as_stripes()
+        {
+            Bitmap original = Imagem(20, 20, Vermelho, new Rectangle(5, 5, 10, 10));
+            Form1 form1 = Principal(original);
+            Recorte_por_Stripes dialogo = Dialogo(form1);
+            Arrastar(dialogo, "stripes", 7, 7, 12, 12);
+            Clicar(dialogo, "button2");
+            Assert.True(Mantido(Mostrada(dialogo), original, 10, 10));
+
+            Clicar(dialogo, "button3");
+            Assert.Same(original, Mostrada(dialogo));
+            Clicar(dialogo, "button2");
+            Assert.True(Transparente(Mostrada(dialogo), 10, 10));
+            dialogo.Close();
+            form1.Dispose();
+        }
+
+        [Fact]
+        public void Fundo_Vermelho_margens_e_preenchimentos_seguem_as_opcoes()
+        {
+            Form1 form1 = Principal(Imagem(20, 20, Vermelho, new Rectangle(5, 5, 10, 10)));
+            Recorte_por_Stripes dialogo = Dialogo(form1);
+            Panel panel1 = Campo<Panel>(dialogo, "panel1");
+            Color cor = panel1.BackColor;
+            CheckBox checkBox2 = Campo<CheckBox>(dialogo, "checkBox2");
+            checkBox2.Checked = true;
+            Assert.Equal(Color.Red, panel1.BackColor);
+            checkBox2.Checked = false;
+            Assert.Equal(cor, panel1.BackColor);
+
+            string[] margens = { "r", "g", "b" };
+            Campo<RadioButton>(dialogo, "mm").Checked = true;
+            Assert.All(margens, m => Assert.False(Campo<NumericUpDown>(dialogo, m).Enabled));
+            Campo<RadioButton>(dialogo, "media").Checked = true;
+            Assert.All(margens, m => Assert.True(Campo<NumericUpDown>(dialogo, m).Enabled));
+
+            Campo<CheckBox>(dialogo, "checkBox1").Checked = false;
+            Assert.False(Campo<Button>(dialogo, "button4").Enabled);
+            Assert.False(Campo<Button>(dialogo, "button5").Enabled);
+            dialogo.Close();
+            form1.Dispose();
         }
     }
 }
