@@ -47,9 +47,10 @@ namespace Quadradolandius.Tests
             return form1;
         }
 
-        static Recorte_por_Stripes Dialogo(Form1 form1)
+        // The dialog, shown for a Form1 made by Principal.
+        static Recorte_por_Stripes Dialogo(Bitmap imagem)
         {
-            Recorte_por_Stripes dialogo = new Recorte_por_Stripes(form1);
+            Recorte_por_Stripes dialogo = new Recorte_por_Stripes(Principal(imagem));
             dialogo.Show();
             return dialogo;
         }
@@ -117,7 +118,8 @@ namespace Quadradolandius.Tests
         {
             Bitmap original = Imagem(20, 20, Vermelho, new Rectangle(5, 5, 10, 10));
             Form1 form1 = Principal(original);
-            Recorte_por_Stripes dialogo = Dialogo(form1);
+            Recorte_por_Stripes dialogo = new Recorte_por_Stripes(form1);
+            dialogo.Show();
             Assert.Same(original, Mostrada(dialogo));
             Assert.Equal(original.Size, Campo<PictureBox>(dialogo, "pictureBox1").Size);
 
@@ -147,8 +149,7 @@ namespace Quadradolandius.Tests
                 g.FillRectangle(new SolidBrush(Color.FromArgb(0, 0, 200)), 10, 0, 10, 10);
                 g.FillRectangle(new SolidBrush(Color.FromArgb(200, 0, 200)), 20, 0, 10, 10);
             }
-            Form1 form1 = Principal(original);
-            Recorte_por_Stripes dialogo = Dialogo(form1);
+            Recorte_por_Stripes dialogo = Dialogo(original);
             Campo<RadioButton>(dialogo, "mm").Checked = true;
 
             Arrastar(dialogo, "stripes", 3, 2, 3, 7);
@@ -161,7 +162,6 @@ namespace Quadradolandius.Tests
             Assert.True(Transparente(recorte, 20, 5));
             Assert.True(Transparente(recorte, 29, 9));
             dialogo.Close();
-            form1.Dispose();
         }
 
         [Fact]
@@ -169,8 +169,7 @@ namespace Quadradolandius.Tests
         {
             // The red block touches the right edge; the white around it is what is kept.
             Bitmap original = Imagem(20, 12, Vermelho, new Rectangle(10, 3, 10, 6));
-            Form1 form1 = Principal(original);
-            Recorte_por_Stripes dialogo = Dialogo(form1);
+            Recorte_por_Stripes dialogo = Dialogo(original);
             Campo<CheckBox>(dialogo, "checkBox1").Checked = false;
 
             Arrastar(dialogo, "stripes", 12, 5, 17, 5);
@@ -194,7 +193,6 @@ namespace Quadradolandius.Tests
             Assert.True(Transparente(recorte, 15, 6));
             Assert.True(Transparente(recorte, 2, 1));
             dialogo.Close();
-            form1.Dispose();
         }
 
         [Fact]
@@ -206,8 +204,7 @@ namespace Quadradolandius.Tests
                 Bitmap original = Imagem(20, 12, Vermelho, new Rectangle(4, 2, 12, 8));
                 using (Graphics g = Graphics.FromImage(original))
                     g.FillRectangle(Brushes.White, 5, 3, 10, 6);
-                Form1 form1 = Principal(original);
-                Recorte_por_Stripes dialogo = Dialogo(form1);
+                Recorte_por_Stripes dialogo = Dialogo(original);
 
                 Arrastar(dialogo, "stripes", 6, 2, 13, 2);
                 Clicar(dialogo, "button2");
@@ -222,7 +219,6 @@ namespace Quadradolandius.Tests
                 Assert.True(Transparente(recorte, 17, 5));
                 Assert.True(Transparente(recorte, 9, 10));
                 dialogo.Close();
-                form1.Dispose();
             }
         }
 
@@ -300,8 +296,7 @@ namespace Quadradolandius.Tests
         public void Pinceis_marcam_stripes_caneta_e_borracha_so_dentro_da_imagem()
         {
             Bitmap original = Imagem(20, 20, Vermelho, new Rectangle(5, 5, 10, 10));
-            Form1 form1 = Principal(original);
-            Recorte_por_Stripes dialogo = Dialogo(form1);
+            Recorte_por_Stripes dialogo = Dialogo(original);
 
             Arrastar(dialogo, "stripes", -4, 10, -1, 10);
             Arrastar(dialogo, "caneta", 20, 10, 23, 22);
@@ -324,7 +319,6 @@ namespace Quadradolandius.Tests
             Assert.True(Transparente(recorte, 9, 10));
             Assert.True(Mantido(recorte, original, 9, 11));
             dialogo.Close();
-            form1.Dispose();
         }
 
         [Fact]
@@ -338,8 +332,7 @@ namespace Quadradolandius.Tests
                 g.FillRectangle(new SolidBrush(Color.FromArgb(110, 100, 100)), 3, 0, 2, 4);
                 g.FillRectangle(new SolidBrush(Color.FromArgb(111, 100, 100)), 5, 0, 2, 4);
             }
-            Form1 form1 = Principal(original);
-            Recorte_por_Stripes dialogo = Dialogo(form1);
+            Recorte_por_Stripes dialogo = Dialogo(original);
             Campo<NumericUpDown>(dialogo, "r").Value = 10;
 
             Arrastar(dialogo, "stripes", 1, 1, 4, 1);
@@ -351,15 +344,13 @@ namespace Quadradolandius.Tests
             Assert.True(Transparente(recorte, 5, 1));
             Assert.True(Transparente(recorte, 6, 3));
             dialogo.Close();
-            form1.Dispose();
         }
 
         [Fact]
         public void Recomecar_Recorte_mostra_o_original_e_esquece_as_stripes()
         {
             Bitmap original = Imagem(20, 20, Vermelho, new Rectangle(5, 5, 10, 10));
-            Form1 form1 = Principal(original);
-            Recorte_por_Stripes dialogo = Dialogo(form1);
+            Recorte_por_Stripes dialogo = Dialogo(original);
             Arrastar(dialogo, "stripes", 7, 7, 12, 12);
             Clicar(dialogo, "button2");
             Assert.True(Mantido(Mostrada(dialogo), original, 10, 10));
@@ -369,14 +360,12 @@ namespace Quadradolandius.Tests
             Clicar(dialogo, "button2");
             Assert.True(Transparente(Mostrada(dialogo), 10, 10));
             dialogo.Close();
-            form1.Dispose();
         }
 
         [Fact]
         public void Fundo_Vermelho_margens_e_preenchimentos_seguem_as_opcoes()
         {
-            Form1 form1 = Principal(Imagem(20, 20, Vermelho, new Rectangle(5, 5, 10, 10)));
-            Recorte_por_Stripes dialogo = Dialogo(form1);
+            Recorte_por_Stripes dialogo = Dialogo(Imagem(20, 20, Vermelho, new Rectangle(5, 5, 10, 10)));
             Panel panel1 = Campo<Panel>(dialogo, "panel1");
             Color cor = panel1.BackColor;
             CheckBox checkBox2 = Campo<CheckBox>(dialogo, "checkBox2");
@@ -395,7 +384,6 @@ namespace Quadradolandius.Tests
             Assert.False(Campo<Button>(dialogo, "button4").Enabled);
             Assert.False(Campo<Button>(dialogo, "button5").Enabled);
             dialogo.Close();
-            form1.Dispose();
         }
     }
 }
