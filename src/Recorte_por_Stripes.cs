@@ -73,7 +73,7 @@ namespace Quadradolandius
                 Graphics g = pictureBox1.CreateGraphics();
                 if (stripes.Checked)
                 {
-                    g.FillEllipse(new SolidBrush(Color.Red), e.X, e.Y, 2, 2);
+                    g.FillEllipse(Brushes.Red, e.X, e.Y, 2, 2);
                     // The drag can leave the box and still report coordinates. For example, on a
                     // 384-pixel-wide box, X = 384 or X = -3 would index outside array, so only
                     // in-range positions are recorded, while the dot is still drawn.
@@ -83,7 +83,7 @@ namespace Quadradolandius
                 }
                 if (caneta.Checked)
                 {
-                    g.FillEllipse(new SolidBrush(Color.Blue), e.X, e.Y, 2, 2);
+                    g.FillEllipse(Brushes.Blue, e.X, e.Y, 2, 2);
                     // A pen mark forces the pixel into the cut when realiza_recorte runs.
                     if (e.X > (pictureBox1.Width - 1) || e.Y > (pictureBox1.Height - 1) || e.X < 0 || e.Y < 0)//como a stripes funciona somente dentro da imagem, a margem da mesma por fora nao deve funcionar
                     { }
@@ -91,14 +91,14 @@ namespace Quadradolandius
                 }
                 if (borracha.Checked)
                 {
-                    g.FillEllipse(new SolidBrush(Color.White), e.X, e.Y, 2, 2);
+                    g.FillEllipse(Brushes.White, e.X, e.Y, 2, 2);
                     // An eraser mark takes the pixel out of the cut when realiza_recorte runs.
                     if (e.X > (pictureBox1.Width - 1) || e.Y > (pictureBox1.Height - 1) || e.X < 0 || e.Y < 0)//como a stripes funciona somente dentro da imagem, a margem da mesma por fora nao deve funcionar
                     { }
                     else { array[e.X, e.Y] = 6; }
                 }
 
-
+                g.Dispose();
             }
             // The coordinate labels update on every move, whether or not painting is active.
             label1.Text = Convert.ToString(e.X);
@@ -134,16 +134,17 @@ namespace Quadradolandius
                 {
                     if (array[coluna, linha] == 1)
                     {
-                        g.FillEllipse(new SolidBrush(Color.Red), coluna, linha, 2, 2);
+                        g.FillEllipse(Brushes.Red, coluna, linha, 2, 2);
                     }else if (array[coluna, linha] == 5)
                     {
-                        g.FillEllipse(new SolidBrush(Color.Blue), coluna, linha, 2, 2);
+                        g.FillEllipse(Brushes.Blue, coluna, linha, 2, 2);
                     }else if (array[coluna, linha] == 6)
                     {
-                        g.FillEllipse(new SolidBrush(Color.White), coluna, linha, 2, 2);
+                        g.FillEllipse(Brushes.White, coluna, linha, 2, 2);
                     }
                 }
             }
+            g.Dispose();
         }
 
         private void button2_Click(object sender, EventArgs e)
@@ -352,10 +353,10 @@ namespace Quadradolandius
         }
 
         /// <summary>
-        /// One growth step. The cell joins the cut (code 3), and each neighbour not yet 3 whose R,
-        /// G and B all lie within [menor, maior], bounds included, is queued and marked 3 at once,
-        /// so it is never queued twice. The seed itself is marked without a colour test. Cells
-        /// holding 1, 2, 5 or 6 are overwritten when their colour matches.
+        /// One growth step. The cell joins the cut (code 3), and each neighbour holding 0, 1 or 2
+        /// whose R, G and B all lie within [menor, maior], bounds included, is queued and marked 3
+        /// at once, so it is never queued twice. The seed itself is marked without a colour test.
+        /// Pen (5) and eraser (6) cells are left for realiza_recorte, whatever their colour.
         /// </summary>
         private void VERIFICA_VIZINHOS_RECORTADOS(int coluna, int linha)
         {
@@ -363,7 +364,7 @@ namespace Quadradolandius
             // The guards keep indices inside the image, so neighbours are taken from columns
             // 0..Width-1 and rows 0..Height-1.
             if (((coluna - 1) >= 0) && ((linha - 1) >= 0))
-                if (array[coluna - 1, linha - 1] != 3)
+                if (array[coluna - 1, linha - 1] < 3)
                     if (maior_R >= aux.GetPixel(coluna - 1, linha - 1).R)
                         if (menor_R <= aux.GetPixel(coluna - 1, linha - 1).R)
                             if (maior_G >= aux.GetPixel(coluna - 1, linha - 1).G)
@@ -376,7 +377,7 @@ namespace Quadradolandius
                                             array[coluna - 1, linha - 1] = 3;
                                         }
             if ((linha - 1) >= 0)
-                if (array[coluna, linha - 1] != 3)
+                if (array[coluna, linha - 1] < 3)
                     if (maior_R >= aux.GetPixel(coluna, linha - 1).R)
                         if (menor_R <= aux.GetPixel(coluna, linha - 1).R)
                             if (maior_G >= aux.GetPixel(coluna, linha - 1).G)
@@ -389,7 +390,7 @@ namespace Quadradolandius
                                             array[coluna, linha - 1] = 3;
                                         }
             if (((coluna + 1) < aux.Width) && ((linha - 1) >= 0))
-                if (array[coluna + 1, linha - 1] != 3)
+                if (array[coluna + 1, linha - 1] < 3)
                     if (maior_R >= aux.GetPixel(coluna + 1, linha - 1).R)
                         if (menor_R <= aux.GetPixel(coluna + 1, linha - 1).R)
                             if (maior_G >= aux.GetPixel(coluna + 1, linha - 1).G)
@@ -402,7 +403,7 @@ namespace Quadradolandius
                                             array[coluna + 1, linha - 1] = 3;
                                         }
             if ((coluna - 1) >= 0)
-                if (array[coluna - 1, linha] != 3)
+                if (array[coluna - 1, linha] < 3)
                     if (maior_R >= aux.GetPixel(coluna - 1, linha).R)
                         if (menor_R <= aux.GetPixel(coluna - 1, linha).R)
                             if (maior_G >= aux.GetPixel(coluna - 1, linha).G)
@@ -415,7 +416,7 @@ namespace Quadradolandius
                                             array[coluna - 1, linha] = 3;
                                         }
             if ((coluna + 1) < aux.Width)
-                if (array[coluna + 1, linha] != 3)
+                if (array[coluna + 1, linha] < 3)
                     if (maior_R >= aux.GetPixel(coluna + 1, linha).R)
                         if (menor_R <= aux.GetPixel(coluna + 1, linha).R)
                             if (maior_G >= aux.GetPixel(coluna + 1, linha).G)
@@ -428,7 +429,7 @@ namespace Quadradolandius
                                             array[coluna + 1, linha] = 3;
                                         }
             if (((coluna - 1) >= 0) &&((linha + 1) < aux.Height))
-                if (array[coluna-1, linha + 1] != 3)
+                if (array[coluna-1, linha + 1] < 3)
                     if (maior_R >= aux.GetPixel(coluna - 1, linha+1 ).R)
                         if (menor_R <= aux.GetPixel(coluna - 1, linha+1 ).R)
                             if (maior_G >= aux.GetPixel(coluna - 1, linha+1 ).G)
@@ -441,7 +442,7 @@ namespace Quadradolandius
                                             array[coluna - 1, linha + 1] = 3;
                                         }
             if (((linha + 1) < aux.Height))
-                if (array[coluna, linha + 1] != 3)
+                if (array[coluna, linha + 1] < 3)
                     if (maior_R >= aux.GetPixel(coluna, linha+1).R)
                         if (menor_R <= aux.GetPixel(coluna, linha + 1).R)
                             if (maior_G >= aux.GetPixel(coluna, linha + 1).G)
@@ -454,7 +455,7 @@ namespace Quadradolandius
                                             array[coluna, linha + 1] = 3;
                                         }
             if (((coluna +1) < aux.Width ) && ((linha + 1) < aux.Height))
-                if (array[coluna + 1, linha +1] != 3)
+                if (array[coluna + 1, linha +1] < 3)
                     if (maior_R >= aux.GetPixel(coluna+ 1, linha + 1).R)
                         if (menor_R <= aux.GetPixel(coluna + 1, linha + 1).R)
                             if (maior_G >= aux.GetPixel(coluna + 1, linha + 1).G)
