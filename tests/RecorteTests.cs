@@ -114,32 +114,6 @@ namespace Quadradolandius.Tests
         }
 
         [Fact]
-        public void Aceitar_Recorte_poe_o_recorte_na_entrada_de_listQ()
-        {
-            Bitmap original = Imagem(20, 20, Vermelho, new Rectangle(5, 5, 10, 10));
-            Form1 form1 = Principal(original);
-            Recorte_por_Stripes dialogo = new Recorte_por_Stripes(form1);
-            dialogo.Show();
-            Assert.Same(original, Mostrada(dialogo));
-            Assert.Equal(original.Size, Campo<PictureBox>(dialogo, "pictureBox1").Size);
-
-            Arrastar(dialogo, "stripes", 7, 7, 12, 12);
-            Clicar(dialogo, "button2");
-            Clicar(dialogo, "button1");
-
-            Bitmap recorte = form1.listQ[0].GET_IMAGEM();
-            Assert.NotSame(original, recorte);
-            Assert.True(Mantido(recorte, original, 5, 5));
-            Assert.True(Mantido(recorte, original, 14, 14));
-            Assert.True(Transparente(recorte, 4, 10));
-            Assert.True(Transparente(recorte, 15, 10));
-            Assert.True(Transparente(recorte, 10, 4));
-            Assert.True(Transparente(recorte, 19, 19));
-            Assert.True(dialogo.IsDisposed);
-            form1.Dispose();
-        }
-
-        [Fact]
         public void Maximo_e_Minimo_usa_so_as_cores_de_cada_stripe()
         {
             // Bands red | blue | magenta; no stroke on magenta.
@@ -266,7 +240,7 @@ namespace Quadradolandius.Tests
         }
 
         [Fact]
-        public void Recorte_por_Stripes_abre_so_para_uma_entrada_e_Form1_mostra_o_recorte_aceito()
+        public void Recorte_por_Stripes_abre_so_para_uma_entrada_e_o_recorte_aceito_volta_a_listQ_e_a_Form1()
         {
             Bitmap original = Imagem(20, 20, Vermelho, new Rectangle(5, 5, 10, 10));
             Form1 form1 = Principal(original);
@@ -278,17 +252,29 @@ namespace Quadradolandius.Tests
             Assert.False(aberto);
 
             form1.comboBox1.SelectedIndex = 1;
+            Bitmap mostrada = null;
+            Size tamanho = Size.Empty;
             using (AoAbrir(f => f is Recorte_por_Stripes, f =>
             {
+                mostrada = Mostrada(f);
+                tamanho = Campo<PictureBox>(f, "pictureBox1").Size;
                 Arrastar(f, "stripes", 7, 7, 12, 12);
                 Clicar(f, "button2");
                 Clicar(f, "button1");
             }))
                 Clicar(form1, "button2");
 
+            Assert.Same(original, mostrada);
+            Assert.Equal(original.Size, tamanho);
             Bitmap recorte = form1.listQ[0].GET_IMAGEM();
             Assert.NotSame(original, recorte);
             Assert.Same(recorte, Campo<PictureBox>(form1, "pictureBox1").Image);
+            Assert.True(Mantido(recorte, original, 5, 5));
+            Assert.True(Mantido(recorte, original, 14, 14));
+            Assert.True(Transparente(recorte, 4, 10));
+            Assert.True(Transparente(recorte, 15, 10));
+            Assert.True(Transparente(recorte, 10, 4));
+            Assert.True(Transparente(recorte, 19, 19));
             form1.Dispose();
         }
 
