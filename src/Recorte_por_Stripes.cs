@@ -594,59 +594,54 @@ namespace Quadradolandius
         /// <summary>
         /// Copies pixels of aux into recorte according to array, then shows recorte. It only ever
         /// sets pixels and never clears them, so pixels copied by an earlier call on the same
-        /// bitmap stay set. The loop variable x runs over rows and y over columns, which is why the
-        /// indexing is array[y, x].
+        /// bitmap stay set.
         /// </summary>
         private void realiza_recorte()
         {
-            int x = 0;
-            int y = 0;
             // "Manter Stripes" mode keeps the grown region: cells with code 3 are copied, pen
             // cells become 3 and are copied, and eraser cells return to 0 and are not copied.
             if (checkBox1.Checked)
             {
-                for (x = 0; x < pictureBox1.Height; x++)
+                for (int linha = 0; linha < pictureBox1.Height; linha++)
                 {
-                    for (y = 0; y < pictureBox1.Width; y++)
+                    for (int coluna = 0; coluna < pictureBox1.Width; coluna++)
                     {
-                        if (array[y, x] == 3)
+                        if (array[coluna, linha] == 3)
                         {
-                            recorte.SetPixel(y, x, aux.GetPixel(y, x));
+                            recorte.SetPixel(coluna, linha, aux.GetPixel(coluna, linha));
                         }
-                        if (array[y, x] == 5)
+                        if (array[coluna, linha] == 5)
                         {
-                            array[y, x] = 3;
-                            recorte.SetPixel(y, x, aux.GetPixel(y, x));
+                            array[coluna, linha] = 3;
+                            recorte.SetPixel(coluna, linha, aux.GetPixel(coluna, linha));
                         }
-                        if (array[y, x] == 6)
+                        if (array[coluna, linha] == 6)
                         {
-                            array[y, x] = 0;
+                            array[coluna, linha] = 0;
                         }
                     }
                 }
             }else
             {
-                x = 0;
-                y = 0;
                 // Inverse mode: every cell not marked 3 is copied, so the grown region becomes the
                 // transparent part. Pen cells are copied and reset to 0. Eraser cells are set to
                 // 3 before the copy, so they are left out on this pass and on later calls.
-                for (x = 0; x < pictureBox1.Height; x++)
+                for (int linha = 0; linha < pictureBox1.Height; linha++)
                 {
-                    for (y = 0; y < pictureBox1.Width; y++)
+                    for (int coluna = 0; coluna < pictureBox1.Width; coluna++)
                     {
-                        if (array[y, x] == 6)
+                        if (array[coluna, linha] == 6)
                         {
-                            array[y, x] = 3;
+                            array[coluna, linha] = 3;
                         }
-                        if (array[y, x] != 3)
+                        if (array[coluna, linha] != 3)
                         {
-                            recorte.SetPixel(y, x, aux.GetPixel(y, x));
+                            recorte.SetPixel(coluna, linha, aux.GetPixel(coluna, linha));
                         }
-                        if (array[y, x] == 5)
+                        if (array[coluna, linha] == 5)
                         {
-                            array[y, x] = 0;
-                            recorte.SetPixel(y, x, aux.GetPixel(y, x));
+                            array[coluna, linha] = 0;
+                            recorte.SetPixel(coluna, linha, aux.GetPixel(coluna, linha));
                         }
                     }
                 }
@@ -684,11 +679,11 @@ namespace Quadradolandius
             array = new int[aux.Width, aux.Height];
             pictureBox1.Width = aux.Width;
             pictureBox1.Height = aux.Height;
-            for (int x = 0; x < pictureBox1.Height; x++)
+            for (int linha = 0; linha < pictureBox1.Height; linha++)
             {
-                for (int y = 0; y < pictureBox1.Width; y++)
+                for (int coluna = 0; coluna < pictureBox1.Width; coluna++)
                 {
-                    array[y, x] = 0;
+                    array[coluna, linha] = 0;
                 }
             }
             pictureBox1.Image = aux;
@@ -701,31 +696,31 @@ namespace Quadradolandius
         /// </summary>
         private void button4_Click(object sender, EventArgs e)
         {
-            int x, y;
-            int first_y = 0;
-            int last_y = 0;
+            int linha, coluna;
+            int primeira_coluna = 0;
+            int ultima_coluna = 0;
             bool primeiro = false;
-            for (x = 0; x < pictureBox1.Height; x++)
+            for (linha = 0; linha < pictureBox1.Height; linha++)
             {
                 primeiro = false;
-                for (y = 0; y < pictureBox1.Width; y++)
+                for (coluna = 0; coluna < pictureBox1.Width; coluna++)
                 {
-                    if (array[y, x] == 3 && primeiro == false)
+                    if (array[coluna, linha] == 3 && primeiro == false)
                     {
                         primeiro = true;
-                        first_y = y;
+                        primeira_coluna = coluna;
                     }
-                    if (array[y, x] == 3)
-                        last_y = y;
-                    array[y, x] = 0;
+                    if (array[coluna, linha] == 3)
+                        ultima_coluna = coluna;
+                    array[coluna, linha] = 0;
                 }
                 // A row with no cell marked 3 stays empty.
                 if (primeiro)
-                    for (int aux_y = first_y; aux_y <= last_y; aux_y++)
-                        array[aux_y, x] = 3;
+                    for (int aux_coluna = primeira_coluna; aux_coluna <= ultima_coluna; aux_coluna++)
+                        array[aux_coluna, linha] = 3;
                 // Resets the span bounds so that one row's span never carries into the next.
-                first_y = 0;
-                last_y = 0;
+                primeira_coluna = 0;
+                ultima_coluna = 0;
             }
             // Applies the filled grid at once. These buttons are enabled only in "Manter Stripes"
             // mode, where 3 means kept.
@@ -734,34 +729,33 @@ namespace Quadradolandius
 
         /// <summary>
         /// Column counterpart of button4_Click: for each column, finds the first and last rows
-        /// marked 3 (held in first_y and last_y despite the names), clears the column and fills
-        /// that span with 3.
+        /// marked 3, clears the column and fills that span with 3.
         /// </summary>
         private void button5_Click(object sender, EventArgs e)
         {
-            int y, x;
-            int first_y = 0;
-            int last_y = 0;
+            int linha, coluna;
+            int primeira_linha = 0;
+            int ultima_linha = 0;
             bool primeiro = false;
-            for (x = 0; x < pictureBox1.Width; x++)
+            for (coluna = 0; coluna < pictureBox1.Width; coluna++)
             {
                 primeiro = false;
-                for (y = 0; y < pictureBox1.Height; y++)
+                for (linha = 0; linha < pictureBox1.Height; linha++)
                 {
-                    if (array[x, y] == 3 && primeiro == false)
+                    if (array[coluna, linha] == 3 && primeiro == false)
                     {
                         primeiro = true;
-                        first_y = y;
+                        primeira_linha = linha;
                     }
-                    if (array[x, y] == 3)
-                        last_y = y;
-                    array[x, y] = 0;
+                    if (array[coluna, linha] == 3)
+                        ultima_linha = linha;
+                    array[coluna, linha] = 0;
                 }
                 if (primeiro)
-                    for (int aux_y = first_y; aux_y <= last_y; aux_y++)
-                        array[x, aux_y] = 3;
-                first_y = 0;
-                last_y = 0;
+                    for (int aux_linha = primeira_linha; aux_linha <= ultima_linha; aux_linha++)
+                        array[coluna, aux_linha] = 3;
+                primeira_linha = 0;
+                ultima_linha = 0;
             }
             realiza_recorte();
         }
