@@ -70,10 +70,10 @@ namespace Quadradolandius
         {
             if (shouldPaint == true)//enquanto o mouse esta se movendo, ele pinta a imagem e marca array[x,y]
             {
-                Graphics g = pictureBox1.CreateGraphics();
+                Graphics grafico = pictureBox1.CreateGraphics();
                 if (stripes.Checked)
                 {
-                    g.FillEllipse(Brushes.Red, e.X, e.Y, 2, 2);
+                    grafico.FillEllipse(Brushes.Red, e.X, e.Y, 2, 2);
                     // The drag can leave the box and still report coordinates. For example, on a
                     // 384-pixel-wide box, X = 384 or X = -3 would index outside array, so only
                     // in-range positions are recorded, while the dot is still drawn.
@@ -83,7 +83,7 @@ namespace Quadradolandius
                 }
                 if (caneta.Checked)
                 {
-                    g.FillEllipse(Brushes.Blue, e.X, e.Y, 2, 2);
+                    grafico.FillEllipse(Brushes.Blue, e.X, e.Y, 2, 2);
                     // A pen mark forces the pixel into the cut when realiza_recorte runs.
                     if (e.X > (pictureBox1.Width - 1) || e.Y > (pictureBox1.Height - 1) || e.X < 0 || e.Y < 0)//como a stripes funciona somente dentro da imagem, a margem da mesma por fora nao deve funcionar
                     { }
@@ -91,14 +91,14 @@ namespace Quadradolandius
                 }
                 if (borracha.Checked)
                 {
-                    g.FillEllipse(Brushes.White, e.X, e.Y, 2, 2);
+                    grafico.FillEllipse(Brushes.White, e.X, e.Y, 2, 2);
                     // An eraser mark takes the pixel out of the cut when realiza_recorte runs.
                     if (e.X > (pictureBox1.Width - 1) || e.Y > (pictureBox1.Height - 1) || e.X < 0 || e.Y < 0)//como a stripes funciona somente dentro da imagem, a margem da mesma por fora nao deve funcionar
                     { }
                     else { array[e.X, e.Y] = 6; }
                 }
 
-                g.Dispose();
+                grafico.Dispose();
             }
             // The coordinate labels update on every move, whether or not painting is active.
             label1.Text = Convert.ToString(e.X);
@@ -127,24 +127,24 @@ namespace Quadradolandius
             label3.Text = "Status";
             int coluna;
             int linha;
-            Graphics g = pictureBox1.CreateGraphics();
+            Graphics grafico = pictureBox1.CreateGraphics();
             for(linha = 0; linha < pictureBox1.Height; linha++)
             {
                 for(coluna = 0; coluna < pictureBox1.Width; coluna++)
                 {
                     if (array[coluna, linha] == 1)
                     {
-                        g.FillEllipse(Brushes.Red, coluna, linha, 2, 2);
+                        grafico.FillEllipse(Brushes.Red, coluna, linha, 2, 2);
                     }else if (array[coluna, linha] == 5)
                     {
-                        g.FillEllipse(Brushes.Blue, coluna, linha, 2, 2);
+                        grafico.FillEllipse(Brushes.Blue, coluna, linha, 2, 2);
                     }else if (array[coluna, linha] == 6)
                     {
-                        g.FillEllipse(Brushes.White, coluna, linha, 2, 2);
+                        grafico.FillEllipse(Brushes.White, coluna, linha, 2, 2);
                     }
                 }
             }
-            g.Dispose();
+            grafico.Dispose();
         }
 
         private void button2_Click(object sender, EventArgs e)
